@@ -5,7 +5,7 @@ namespace TortuleGame
 {
     /// <summary>
     /// Game loop and key handling for a turtle that moves on its own; arrow or WASD keys set its
-    /// heading, and touching the red square moves the square and adds one to the turtle's speed.
+    /// heading, and touching the red square moves the square and adds one to the turtle's speed, up to 9.
     /// </summary>
     class Program
     {
@@ -32,8 +32,7 @@ namespace TortuleGame
                     strawx = random.Next(0, (int)GraphicsWindow.Width);
                     strawy = random.Next(0, (int)GraphicsWindow.Height);
                     Shapes.Move(straw, strawx, strawy);
-                    // Speed goes up by one on each hit.
-                    Turtle.Speed = (int)Turtle.Speed + 1;
+                    Turtle.Speed = Math.Min((int)Turtle.Speed + 1, 9);
                 }
                 
             }

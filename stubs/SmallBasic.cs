@@ -20,7 +20,7 @@ namespace Microsoft.SmallBasic.Library
         public static SmallBasicCallback KeyDown;
         public static string LastKey, BrushColor;
         public const int Width = 640, Height = 480;
-        internal static List<Primitive> ShapeList = new List<Primitive>();
+        public static List<Primitive> ShapeList = new List<Primitive>();
 
         static GraphicsWindow()
         {
@@ -64,7 +64,7 @@ namespace Microsoft.SmallBasic.Library
         {
             X += distance * Math.Sin(Angle * Math.PI / 180);
             Y -= distance * Math.Cos(Angle * Math.PI / 180);
-            Thread.Sleep(500 / Speed);
+            if (Speed < 10) Thread.Sleep(500 / Speed);
         }
 
         public static void PenUp() { }

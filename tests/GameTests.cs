@@ -24,11 +24,15 @@ public class GameTests
     [Fact]
     public void LandingInSquareSpeedsUp()
     {
-        var speed = Turtle.Speed;
+        Turtle.Speed = 8;
         Turtle.Angle = 0;
-        Turtle.X = 205;
-        Turtle.Y = 240;
-        for (var i = 0; i < 100 && Turtle.Speed == speed; i++) Thread.Sleep(50);
-        Assert.Equal(speed + 1, Turtle.Speed);
+        for (var hit = 0; hit < 2; hit++)
+        {
+            var straw = GraphicsWindow.ShapeList[0].Bounds;
+            Turtle.X = straw.X + 5;
+            Turtle.Y = straw.Y + 40;
+            for (var i = 0; i < 100 && Turtle.Y > straw.Y; i++) Thread.Sleep(50);
+            Assert.Equal(9, Turtle.Speed);
+        }
     }
 }
