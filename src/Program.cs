@@ -14,7 +14,7 @@ namespace TortuleGame
             
             // Key presses only change Turtle.Angle; the endless loop below keeps moving the turtle
             // in that direction.
-            GraphicsWindow.KeyDown += new SmallBasicCallback(GraphicsWindow_KeyDown);
+            GraphicsWindow.KeyDown += GraphicsWindow_KeyDown;
             Turtle.PenUp();
             GraphicsWindow.BrushColor = "red";
             Primitive straw = Shapes.AddRectangle(10, 10);
